@@ -4,6 +4,12 @@ using UnityEngine;
 [Serializable] 
 public partial class pinchzoomAR : MonoBehaviour { 
 
+	// The model that the drag turns and the pinch scales; the Inspector sets it.
+	public GameObject car;
+	public float scaleFactor;
+	public float maxZoom;
+	public float minZoom;
+
 	/// <summary>
 	/// Defaults for the pinch: the pixel spread is divided by scaleFactor, and the result is kept
 	/// between minZoom and maxZoom.
