@@ -81,37 +81,37 @@ public partial class pinchzoomAR : MonoBehaviour {
 				scale.z += (touch0.deltaPosition.x - touch1.deltaPosition.x) / scaleFactor; 
 				car.transform.localScale = scale;
 			}
-			if(transform.localScale.x >= maxZoom)
+			if(car.transform.localScale.x >= maxZoom)
 			{
 				scale = car.transform.localScale;
 				scale.x = maxZoom; 
 				car.transform.localScale = scale;
 			} 
-			if(transform.localScale.y >= maxZoom) 
+			if(car.transform.localScale.y >= maxZoom) 
 			{ 
 				scale = car.transform.localScale;
 				scale.y = maxZoom; 
 				car.transform.localScale = scale;
 			} 
-			if(transform.localScale.z >= maxZoom) 
+			if(car.transform.localScale.z >= maxZoom) 
 			{ 
 				scale = car.transform.localScale;
 				scale.z = maxZoom; 
 				car.transform.localScale = scale;
 			} 
-			if(transform.localScale.x <= minZoom) 
+			if(car.transform.localScale.x <= minZoom) 
 			{ 
 				scale = car.transform.localScale;
 				scale.x = minZoom; 
 				car.transform.localScale = scale;
 			} 
-			if(transform.localScale.y <= minZoom) 
+			if(car.transform.localScale.y <= minZoom) 
 			{ 
 				scale = car.transform.localScale;
 				scale.y = minZoom; 
 				car.transform.localScale = scale;
 			} 
-			if(transform.localScale.z <= minZoom) 
+			if(car.transform.localScale.z <= minZoom) 
 			{ 
 				scale = car.transform.localScale;
 				scale.z = minZoom; 

@@ -48,4 +48,15 @@ public class PinchzoomARTests
 		var car = Frame(false, Touch(x0, dx0), Touch(x1, dx1));
 		Assert.Equal(new Vector3(scale, scale, scale), car.transform.localScale);
 	}
+
+	[Fact]
+	public void PinchKeepsTheCarWithinZoomFromAnotherObject()
+	{
+		var car = new GameObject();
+		var zoom = new GameObject().AddComponent<pinchzoomAR>();
+		zoom.car = car;
+		Input.touches = new[] { Touch(1, 99), Touch(2, -99) };
+		zoom.Update();
+		Assert.Equal(new Vector3(0.5f, 0.5f, 0.5f), car.transform.localScale);
+	}
 }
